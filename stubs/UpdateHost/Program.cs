@@ -35,7 +35,7 @@ namespace UpdateHost
 
         static void Serve(HttpListenerContext context, string folder)
         {
-            string file = Path.Combine(folder, Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/'));
+            string file = Path.Combine(folder, context.Request.Url.AbsolutePath.TrimStart('/'));
             if (File.Exists(file))
             {
                 byte[] body = File.ReadAllBytes(file);
