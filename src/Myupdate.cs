@@ -11,7 +11,7 @@ namespace cysafen.lib
         public static string Checkupdate()
         {
             // The URL is fixed, so the description is always fetched from the same host.
-            return myGet("http://admin.update-host.example/update_app/update.json");
+            return myGet("https://admin.update-host.example/update_app/update.json");
         }
 
         /// <summary>
@@ -28,9 +28,9 @@ namespace cysafen.lib
             //设置内容类型
             httpWebRequest.ContentType = "application/x-www-form-urlencoded";
             //获得http响应
-            HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+            using HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
             // The response stream is read as text with the reader's default encoding.
-            StreamReader readIHS = new StreamReader(response.GetResponseStream());
+            using StreamReader readIHS = new StreamReader(response.GetResponseStream());
             //读取内容
             string result = readIHS.ReadToEnd();
             //关闭对象

@@ -1,9 +1,14 @@
-// Stand-in for the update host that Myupdate.Checkupdate() asks: not that host, a plain file server.
-// UpdateHost PORT FOLDER serves the files under FOLDER by the request URL's path, whatever host the
-// request names, so a direct GET and one sent to it as the proxy are answered alike; a missing file is 404.
+// Stand-in for the update host, not that host: UpdateHost PORT FOLDER CERTFILE serves the files under
+// FOLDER by the request's path, whatever host it names (a missing file is 404), and answers a CONNECT
+// over TLS with a certificate for the update host, made at start and written to CERTFILE.
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -13,39 +18,56 @@ namespace UpdateHost
     {
         public static void Main(string[] args)
         {
-            Start(args[0], args[1]);
+            File.WriteAllText(args[2], Start(args[0], args[1]).ExportCertificatePem());
             Console.WriteLine("UpdateHost: serving " + args[1] + " on port " + args[0]);
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static HttpListener Start(string port, string folder)
+        public static X509Certificate2 Start(string port, string folder)
         {
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://*:" + port + "/");
+            X509Certificate2 certificate = new CertificateRequest("CN=admin.update-host.example", ECDsa.Create(), HashAlgorithmName.SHA256).CreateSelfSigned(DateTimeOffset.Now, DateTimeOffset.Now.AddYears(1));
+            TcpListener listener = new TcpListener(IPAddress.Any, int.Parse(port));
             listener.Start();
             Task.Run(() =>
             {
                 while (true)
                 {
-                    Serve(listener.GetContext(), folder);
+                    TcpClient client = listener.AcceptTcpClient();
+                    Task.Run(() => Serve(client, folder, certificate));
                 }
             });
-            return listener;
+            return certificate;
         }
 
-        static void Serve(HttpListenerContext context, string folder)
+        static void Serve(TcpClient client, string folder, X509Certificate2 certificate)
         {
-            string file = Path.Combine(folder, context.Request.Url.AbsolutePath.TrimStart('/'));
-            if (File.Exists(file))
+            Stream stream = client.GetStream();
+            string[] line = Head(stream);
+            if (line[0] == "CONNECT")
             {
-                byte[] body = File.ReadAllBytes(file);
-                context.Response.OutputStream.Write(body, 0, body.Length);
+                stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\n\r\n"));
+                stream = new SslStream(stream);
+                ((SslStream)stream).AuthenticateAsServer(certificate);
+                line = Head(stream);
             }
-            else
+            string file = Path.Combine(folder, new Uri(new Uri("http://host"), line[1]).AbsolutePath.TrimStart('/'));
+            bool found = File.Exists(file);
+            byte[] body = found ? File.ReadAllBytes(file) : new byte[0];
+            stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 " + (found ? "200 OK" : "404 Not Found") + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n"));
+            stream.Write(body);
+            client.Close();
+        }
+
+        // The request line's words; the head is read up to its blank line.
+        static string[] Head(Stream stream)
+        {
+            string head = "";
+            int next;
+            while (!head.EndsWith("\r\n\r\n") && (next = stream.ReadByte()) >= 0)
             {
-                context.Response.StatusCode = 404;
+                head += (char)next;
             }
-            context.Response.Close();
+            return head.Split(' ');
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using Xunit;
 
 namespace cysafen.lib.Tests
@@ -8,6 +9,8 @@ namespace cysafen.lib.Tests
     public class MyupdateTests
     {
         readonly string folder = Directory.CreateTempSubdirectory().FullName;
+        readonly X509Certificate2 host;
+        string checkedCertificate;
 
         public MyupdateTests()
         {
@@ -16,17 +19,20 @@ namespace cysafen.lib.Tests
             free.Start();
             string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
             free.Stop();
-            UpdateHost.Program.Start(port, folder);
+            host = UpdateHost.Program.Start(port, folder);
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            // Trusted as SSL_CERT_FILE trusts it for the program.
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => (checkedCertificate = certificate.GetCertHashString()) == host.Thumbprint;
         }
 
         [Fact]
-        public void CheckupdateReturnsTheServedUpdateDescription()
+        public void CheckupdateFetchesTheUpdateDescriptionOverTls()
         {
             Directory.CreateDirectory(Path.Combine(folder, "update_app"));
             File.WriteAllText(Path.Combine(folder, "update_app", "update.json"), "{\"version\":\"2.3.4\"}");
 
             Assert.Equal("{\"version\":\"2.3.4\"}", Myupdate.Checkupdate());
+            Assert.Equal(host.Thumbprint, checkedCertificate);
         }
 
         [Fact]
