@@ -14,7 +14,7 @@ namespace cysafen.lib.Tests
 
         public MyupdateTests()
         {
-            // The update host's stand-in, named as the proxy as http_proxy names it for the program.
+            // The update host's stand-in, named as the proxy as https_proxy names it for the program.
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
