@@ -30,11 +30,11 @@ namespace cysafen.lib
             //获得http响应
             using HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
             // The response stream is read as text with the reader's default encoding.
-            using StreamReader readIHS = new StreamReader(response.GetResponseStream());
+            using StreamReader reader = new StreamReader(response.GetResponseStream());
             //读取内容
-            string result = readIHS.ReadToEnd();
+            string result = reader.ReadToEnd();
             //关闭对象
-            readIHS.Close();
+            reader.Close();
             return result;
         }
     }
