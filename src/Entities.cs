@@ -20,10 +20,10 @@ namespace cysafen.lib
         /// The key is what a list shows, and the value is what code reads back from the selected
         /// entry.
         /// </summary>
-        public Listitem(string keys, string values)
+        public Listitem(string key, string value)
         {
-            this.Key = keys;
-            this.Value = values;
+            this.Key = key;
+            this.Value = value;
         }
 
         public override string ToString()
